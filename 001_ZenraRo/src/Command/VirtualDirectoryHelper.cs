@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.Data;
+using ZenraRo.DAL;
+using RalmevelIISManger.DAL;
+
+namespace ZenraRo.Command
+{
+    public class VirtualDirectoryHelper
+    {
+
+        public VirtualDirectoryHelper()
+        { }
+
+        public int DeleteVirtualDirectory(string VirtualName)
+        {
+            StringBuilder sql = new StringBuilder("delete from  IISConfig ");
+            sql.Append(" where virtualname= '" + (VirtualName ?? "").Replace("'", "''") + "'");
+            object _faultRow = SQLiteHelper.ExecuteScalar(sql.ToString(), ZenraRo.Core.Helper.PublicClass.IISSQLiteData);
+            if (_faultRow == null)
+            {
+                return -910;
+            }
+            else
+            {
+                return Convert.ToInt32(_faultRow);
+            }
+        }
+
+      
+
+        public DataSet GetSQLiteVirtualDirectoryData(string strWhere)
+        {
+            StringBuilder sql = new StringBuilder("select * ");
+            sql.Append(" FROM IISConfig ");
+            if (strWhere.Trim() != "")
+            {
+                sql.Append(" where " + strWhere);
+            }
+            return SQLiteHelper.Query(sql.ToString(), ZenraRo.Core.Helper.PublicClass.IISSQLiteData);
+        }
+    }
+}

@@ -1,0 +1,216 @@
+using MahApps.Metro.Controls;
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using ZenraRo.ViewModels;
+using WELRENIX;
+using DBUtility;
+using ZenraRo.Model;
+using ZenraRo.Core.Helper;
+using Newtonsoft.Json.Linq;
+using RalmevelIISManger;
+using ZenraRo.Views.SettingUp;
+using Microsoft.Win32;
+using System.ComponentModel;
+using System.Data;
+using WebHelper;
+using ZenraRo.Command;
+
+
+namespace ZenraRo.Views.Panel
+{
+    /// <summary>
+    /// 账套管理页面
+    /// </summary>
+    public partial class PageAccountSetManagement : System.Windows.Controls.Page
+    {
+        #region 初始化控件及变量
+        public PageAccountSetManagement()
+        {
+            InitializeComponent();
+
+        }
+
+        private WindowHelper Helper = new WindowHelper();
+
+        private void Page_Loaded(object sender, RoutedEventArgs e)
+        {
+            IsIISsupported();
+        }
+
+        /// <summary>
+        /// 判断计算机是否支持IIS
+        /// </summary>
+        public void IsIISsupported()
+        {
+
+            // Both branches hide the same three controls, so this flag doesn't change what the
+            // page shows.
+            if (PublicClass.IsIISsupported == "Dp")
+            {
+                //IIS版本号太低屏蔽以下按钮
+                spOptVirtualDirectory.Visibility = Visibility.Collapsed;
+                btnAddVirtualDirectory.Visibility = Visibility.Collapsed;
+                btnRegisterAccountSet.Visibility = Visibility.Collapsed;
+            }
+            else
+            {
+                //IIS没有安装先暂时屏蔽添加虚拟目录功能
+                spOptVirtualDirectory.Visibility = Visibility.Collapsed;
+                btnAddVirtualDirectory.Visibility = Visibility.Collapsed;
+                btnRegisterAccountSet.Visibility = Visibility.Collapsed;
+            }
+        }
+        #endregion
+
+        #region 账套专区功能
+        private void CheckAccountSetVersionAsync(bool IsOneClickUpgrade)
+        {
+            DataTable dt = new DataTable();
+            Install inst = PageHelper.CurrentInstall;
+            dt = DAOSqlSugarFactory.GetInstance().SearchInstallVirtualDirectory(inst);
+            int Rcount = dt.Rows.Count;//获取系统表记录数
+            string SqlList = "";
+            string UpSqlList = "";
+            string SqlCue = "";
+
+            // With no rows SqlList stays empty, and because UpSqlList always contains commas the
+            // check falls through to the version-mismatch message.
+            for (int j = 0; j < Rcount; j++)
+            {
+                string SqlDatabase = dt.Rows[j]["SqlDatabase"].ToString().Trim();
+                switch (SqlDatabase)
+                {
+                    case "HU296_SqlServerEx2008":
+                        SqlList = SqlList + dt.Rows[j]["VirtualDirectory"].ToString().Trim();
+                        SqlCue = dt.Rows[j]["VirtualDirectory"].ToString().Trim();
+                        break;
+                    case "HU296_SqlServerEx2012":
+                        SqlList = SqlList + "," + dt.Rows[j]["VirtualDirectory"].ToString().Trim() + ",";
+                        break;
+                }
+
+            }
+            if (IsOneClickUpgrade)
+            {
+                DoWork();
+            }
+            else
+            {
+                string resultS = string.Empty;
+                UpSqlList = PublicClass.SerVer + "," + PublicClass.SerEdition + ",";
+                // UpSqlList is "SerVer,SerEdition," (for example "5,3,"), so only SqlList text
+                // with commas after both parts can match, which only the 2012 case writes.
+                if (SqlList.Contains(UpSqlList))
+                {
+                    string[] result = new string[6];
+                    result[0] = PublicClass.SystemName;
+                    result[1] = "客户端";
+                    result[2] = UpSqlList;
+                    result[3] = "检测到大于该账套的旧版本目录：\n";
+                    result[4] = SqlList;
+                    result[5] = "\n无法再以新版版访问，请为账套重新添加虚拟目录。";
+                    resultS = string.Concat(result);
+                }
+                else
+                {
+                    resultS = "账套版本不一致，请对账套进行一键式升级。";
+                }
+                // With only an OK button the box returns OK, so the upgrade always follows the
+                // warning.
+                if (System.Windows.MessageBox.Show(resultS, "系统提示", MessageBoxButton.OK, MessageBoxImage.Exclamation) == MessageBoxResult.OK)
+                {
+                    DoWork();
+                }
+            }
+        }
+
+        BackgroundWorker bgMeet;
+        /// <summary>
+        /// Each call creates a new worker and overwrites bgMeet, so the field only holds the most
+        /// recently started one.
+        /// </summary>
+        public void DoWork()
+        {
+            string ReturnValues = string.Empty;
+            bgMeet = new BackgroundWorker();
+            bgMeet.WorkerReportsProgress = true;
+            bgMeet.DoWork += new DoWorkEventHandler((object s, DoWorkEventArgs es) =>
+            {
+                // DoWork runs on a pool thread, so the busy indicator has to be set through the
+                // Dispatcher; it only appears once the worker has actually started.
+                this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => { _busyIndicator.IsBusy = true; }));
+                ReturnValues = Helper.InstallEngine();
+            });
+            bgMeet.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object s, RunWorkerCompletedEventArgs es) =>
+            {
+                this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => { _busyIndicator.IsBusy = false; }));
+                string setatusState = string.Empty;
+                // Codes "0" to "6" map to fixed messages; any other text from InstallEngine is
+                // shown unchanged.
+                switch (ReturnValues)
+                {
+                    case "0":
+                        setatusState = "账套已更新完毕";
+                        break;
+                    case "1":
+                        setatusState = PublicClass.SystemName + "\n卡虚拟路径失效或卡路径要求的数据库不存在";
+                        break;
+                    case "2":
+                        setatusState = PublicClass.SystemName + "\n卡、账套虚拟路径存在，但账套要求数据库、账表要求数据库都不存在";
+                        break;
+                    case "3":
+                        setatusState = PublicClass.SystemName + "\n虚拟路径为空或虚拟路径为假";
+                        break;
+                    case "4":
+                        setatusState = PublicClass.SystemName + "\n卡存在，但IIS服务不存在";
+                        break;
+                    case "5":
+                        setatusState = PublicClass.SystemName + "\nQuery指定版本号无效,系统询问取消";
+                        break;
+                    case "6":
+                        setatusState = PublicClass.SystemName + "\n虚拟路径不能为空";
+                        break;
+                    default:
+                        setatusState = ReturnValues;
+                        break;
+                }
+                MessageBoxResult dig = System.Windows.MessageBox.Show(setatusState, "系统提示", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+            });
+            bgMeet.RunWorkerAsync();
+        }
+
+        //一键式升级
+        private void BtnOneClickUpgrade_ClickAsync(object sender, RoutedEventArgs e)
+        {
+            if (System.Windows.MessageBox.Show("确定要对虚拟目录列表中的所有账套进行升级吗？", "系统提示", System.Windows.MessageBoxButton.OKCancel, System.Windows.MessageBoxImage.Exclamation) == System.Windows.MessageBoxResult.OK)
+            {
+                Install inst = PageHelper.CurrentInstall;
+                // An empty grid only shows a notice, and no upgrade is started.
+                if (dg_VirtualDirectoryData.Items.Count > 0)
+                {
+                    foreach (AccountSetModel Model in dg_VirtualDirectoryData.Items)
+                    {
+                        PublicClass.SqlDbs = Model.SqlDatabase;
+                        PublicClass.EditionName = Model.EditionName;
+                        // DbHelperSQL.connectionString is static, so each pass points it at this
+                        // row's database with the shared server credentials, and anything reading
+                        // it afterwards sees the last row's catalog.
+                        DBUtility.DbHelperSQL.connectionString = "Data Source=" + PublicClass.SqlServer + ";Initial Catalog=" + Model.SqlDatabase + ";Persist Security Info=True;User ID=" + PublicClass.SqlUser + ";Password=" + PublicClass.SqlPwd;
+                        // DoWork returns as soon as its worker starts, so the loop moves to the
+                        // next account set without waiting for this upgrade to finish.
+                        CheckAccountSetVersionAsync(true);
+                    }
+                }
+                else
+                {
+                    System.Windows.MessageBoxResult dig = System.Windows.MessageBox.Show("虚拟列表中无账套数据,无需一键升级！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
+                }
+            }
+        }
+        #endregion
+
+    }
+}

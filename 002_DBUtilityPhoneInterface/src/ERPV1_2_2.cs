@@ -1,0 +1,17 @@
+using System.Data.Common;
+
+namespace DBUtility.PhoneInterface
+{
+    /// <summary>
+    /// 上传库存ERPV1.2.2
+    /// </summary>
+    internal class ERPV1_2_2 : ERPV3IITop_99_2
+    {
+        /// <summary>
+        /// Only calls the ERPV3IITop_99_2 constructor; all upload behaviour is inherited unchanged.
+        /// </summary>
+        public ERPV1_2_2()
+        {
+        }
+    }
+}

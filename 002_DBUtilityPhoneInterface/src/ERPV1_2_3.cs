@@ -1,0 +1,17 @@
+using System.Data.Common;
+
+namespace DBUtility.PhoneInterface
+{
+    /// <summary>
+    /// 上传库存ERPV1.2.3
+    /// </summary>
+    internal class ERPV1_2_3 : ERPV3IITop_99_3
+    {
+        /// <summary>
+        /// Only calls the ERPV3IITop_99_3 constructor; all upload behaviour is inherited unchanged.
+        /// </summary>
+        public ERPV1_2_3()
+        {
+        }
+    }
+}
