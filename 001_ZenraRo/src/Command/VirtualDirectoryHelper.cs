@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Data;
-using ZenraRo.DAL;
 using RalmevelIISManger.DAL;
 
 namespace ZenraRo.Command

@@ -1,21 +1,18 @@
-using MahApps.Metro.Controls;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
-using ZenraRo.ViewModels;
+using ZenraRo.ViewModel;
 using WELRENIX;
 using DBUtility;
 using ZenraRo.Model;
 using ZenraRo.Core.Helper;
 using Newtonsoft.Json.Linq;
 using RalmevelIISManger;
-using ZenraRo.Views.SettingUp;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Data;
-using WebHelper;
 using ZenraRo.Command;
 
 
@@ -38,6 +35,9 @@ namespace ZenraRo.Views.Panel
         private void Page_Loaded(object sender, RoutedEventArgs e)
         {
             IsIISsupported();
+            //账套列表：IIS配置库中登记的各账套
+            dg_VirtualDirectoryData.ItemsSource = new VirtualDirectoryHelper().GetSQLiteVirtualDirectoryData("").Tables[0].Rows.Cast<DataRow>()
+                .Select(row => new AccountSetModel { SqlDatabase = row["SqlDatabase"].ToString(), EditionName = row["EditionName"].ToString() }).ToList();
         }
 
         /// <summary>
@@ -193,12 +193,7 @@ namespace ZenraRo.Views.Panel
                 {
                     foreach (AccountSetModel Model in dg_VirtualDirectoryData.Items)
                     {
-                        PublicClass.SqlDbs = Model.SqlDatabase;
-                        PublicClass.EditionName = Model.EditionName;
-                        // DbHelperSQL.connectionString is static, so each pass points it at this
-                        // row's database with the shared server credentials, and anything reading
-                        // it afterwards sees the last row's catalog.
-                        DBUtility.DbHelperSQL.connectionString = "Data Source=" + PublicClass.SqlServer + ";Initial Catalog=" + Model.SqlDatabase + ";Persist Security Info=True;User ID=" + PublicClass.SqlUser + ";Password=" + PublicClass.SqlPwd;
+                        SetCurrentAccountSet(Model);
                         // DoWork returns as soon as its worker starts, so the loop moves to the
                         // next account set without waiting for this upgrade to finish.
                         CheckAccountSetVersionAsync(true);
@@ -209,6 +204,23 @@ namespace ZenraRo.Views.Panel
                     System.Windows.MessageBoxResult dig = System.Windows.MessageBox.Show("虚拟列表中无账套数据,无需一键升级！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
                 }
             }
+        }
+
+        //单个账套升级
+        private void BtnUpdateAction_Click(object sender, RoutedEventArgs e)
+        {
+            SetCurrentAccountSet((AccountSetModel)((FrameworkElement)sender).DataContext);
+            CheckAccountSetVersionAsync(false);
+        }
+
+        private void SetCurrentAccountSet(AccountSetModel Model)
+        {
+            PublicClass.SqlDbs = Model.SqlDatabase;
+            PublicClass.EditionName = Model.EditionName;
+            // DbHelperSQL.connectionString is static, so each call points it at this
+            // row's database with the shared server credentials, and anything reading
+            // it afterwards sees the last row's catalog.
+            DBUtility.DbHelperSQL.connectionString = "Data Source=" + PublicClass.SqlServer + ";Initial Catalog=" + Model.SqlDatabase + ";Persist Security Info=True;User ID=" + PublicClass.SqlUser + ";Password=" + PublicClass.SqlPwd;
         }
         #endregion
 

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ZenraRo
+{
+    public partial class App : Application
+    {
+    }
+}

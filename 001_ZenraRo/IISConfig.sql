@@ -1,0 +1,6 @@
+CREATE TABLE IF NOT EXISTS IISConfig (
+    virtualname TEXT,
+    VirtualDirectory TEXT,
+    SqlDatabase TEXT,
+    EditionName TEXT
+);

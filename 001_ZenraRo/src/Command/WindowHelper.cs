@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using WELRENIX;
+using ZenraRo.Core.Helper;
+
+namespace ZenraRo.Command
+{
+    public class WindowHelper
+    {
+        //显示虚拟目录管理页面，由显示各页面的窗口设置
+        public static Action ShowPageVirtualDirectoryManagement;
+
+        /// <summary>
+        /// 升级当前账套：补历史版本表结构，再执行以PublicClass.EditionName命名的安装类的安装数据与用户权限两步
+        /// 成功返回"0"，没有该安装类返回"5"，否则返回提示信息
+        /// </summary>
+        public string InstallEngine()
+        {
+            Type edition = typeof(InstallerBase).Assembly.GetTypes().FirstOrDefault(t => t.Name == PublicClass.EditionName && !t.IsAbstract && typeof(InstallerBase).IsAssignableFrom(t));
+            if (edition == null)
+            {
+                return "5";
+            }
+            try
+            {
+                InstallerBase installer = (InstallerBase)Activator.CreateInstance(edition);
+                new HistoricalVersion80().TableStructure();
+                bool installData = installer.Initial_SQLTableInstallData();
+                bool userLimit = installer.Initial_Belrator_UserLimitNew();
+                if (installData && userLimit)
+                {
+                    return "0";
+                }
+                return PublicClass.SystemName + "\n" + PublicClass.EditionName + (installData ? " 用户权限表建立失败" : " 安装数据失败");
+            }
+            catch (Exception e)
+            {
+                return PublicClass.SystemName + "\n" + e.Message;
+            }
+        }
+    }
+}
