@@ -35,11 +35,14 @@ namespace WELRENIX
 		}
 
 		/// <summary>
-		/// 在账套数据库上以一个事务执行脚本
+		/// 在账套数据库上以一个事务执行脚本；空脚本不执行
 		/// </summary>
 		public void TranSQLStr(string script)
 		{
-			DbHelperSQL.ExecuteSqlTran(script);
+			if (script.Trim() != "")
+			{
+				DbHelperSQL.ExecuteSqlTran(script);
+			}
 		}
 
 		/// <summary>

@@ -17,7 +17,17 @@ namespace ZenraRo.Command
         /// </summary>
         public string InstallEngine()
         {
-            Type edition = typeof(InstallerBase).Assembly.GetTypes().FirstOrDefault(t => t.Name == PublicClass.EditionName && !t.IsAbstract && typeof(InstallerBase).IsAssignableFrom(t));
+            Type[] types;
+            try
+            {
+                types = typeof(InstallerBase).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                //界面类所需的程序集加载不了时（如没有WPF的运行环境），只在能加载的类型里找
+                types = e.Types;
+            }
+            Type edition = types.FirstOrDefault(t => t != null && t.Name == PublicClass.EditionName && !t.IsAbstract && typeof(InstallerBase).IsAssignableFrom(t));
             if (edition == null)
             {
                 return "5";
