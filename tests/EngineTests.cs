@@ -130,14 +130,15 @@ namespace ZenraRo.Tests
         }
 
         [Fact]
-        public void UserLimitRuleAltHandsStatementToDameng()
+        public void UserLimitRuleAltCreatesTableThroughDameng()
         {
             AccountSet.UseNew();
-            Dm.DmCommand.Statements.Clear();
+            File.Delete("UserLimit.db");
 
             Assert.Equal("0", Upgrade("NewUserLimitRuleAlt"));
 
-            Assert.Contains("CREATE TABLE IF NOT EXISTS main.Belrator_UserLimitNew(", Assert.Single(Dm.DmCommand.Statements));
+            DbHelperSQL.connectionString = "Data Source=UserLimit.db";
+            Assert.True(AccountSet.HasColumn("Belrator_UserLimitNew", "Orgranismid"));
         }
     }
 }
