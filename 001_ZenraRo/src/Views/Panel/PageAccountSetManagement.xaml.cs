@@ -128,6 +128,8 @@ namespace ZenraRo.Views.Panel
         }
 
         BackgroundWorker bgMeet;
+        //各次升级轮流执行引擎
+        private static readonly object EngineLock = new object();
         /// <summary>
         /// Each call creates a new worker and overwrites bgMeet, so the field only holds the most
         /// recently started one.
@@ -135,6 +137,9 @@ namespace ZenraRo.Views.Panel
         public void DoWork()
         {
             string ReturnValues = string.Empty;
+            //记下调用时的账套，轮到本次升级时再指回它
+            string EditionName = PublicClass.EditionName;
+            string ConnectionString = DBUtility.DbHelperSQL.connectionString;
             bgMeet = new BackgroundWorker();
             bgMeet.WorkerReportsProgress = true;
             bgMeet.DoWork += new DoWorkEventHandler((object s, DoWorkEventArgs es) =>
@@ -142,7 +147,12 @@ namespace ZenraRo.Views.Panel
                 // DoWork runs on a pool thread, so the busy indicator has to be set through the
                 // Dispatcher; it only appears once the worker has actually started.
                 this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => { _busyIndicator.IsBusy = true; }));
-                ReturnValues = Helper.InstallEngine();
+                lock (EngineLock)
+                {
+                    PublicClass.EditionName = EditionName;
+                    DBUtility.DbHelperSQL.connectionString = ConnectionString;
+                    ReturnValues = Helper.InstallEngine();
+                }
             });
             bgMeet.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object s, RunWorkerCompletedEventArgs es) =>
             {
@@ -194,8 +204,8 @@ namespace ZenraRo.Views.Panel
                     foreach (AccountSetModel Model in dg_VirtualDirectoryData.Items)
                     {
                         SetCurrentAccountSet(Model);
-                        // DoWork returns as soon as its worker starts, so the loop moves to the
-                        // next account set without waiting for this upgrade to finish.
+                        // DoWork keeps this account set for its worker, so the loop moves on
+                        // without waiting for this upgrade to finish.
                         CheckAccountSetVersionAsync(true);
                     }
                 }
@@ -218,8 +228,7 @@ namespace ZenraRo.Views.Panel
             PublicClass.SqlDbs = Model.SqlDatabase;
             PublicClass.EditionName = Model.EditionName;
             // DbHelperSQL.connectionString is static, so each call points it at this
-            // row's database with the shared server credentials, and anything reading
-            // it afterwards sees the last row's catalog.
+            // row's database with the shared server credentials.
             DBUtility.DbHelperSQL.connectionString = "Data Source=" + PublicClass.SqlServer + ";Initial Catalog=" + Model.SqlDatabase + ";Persist Security Info=True;User ID=" + PublicClass.SqlUser + ";Password=" + PublicClass.SqlPwd;
         }
         #endregion
