@@ -42,7 +42,7 @@ namespace ZenraRo.Tests
             Assert.Equal(2, helper.GetSQLiteVirtualDirectoryData("").Tables[0].Rows.Count);
             Assert.Equal("DB_ERP", helper.GetSQLiteVirtualDirectoryData("virtualname = 'ERP'").Tables[0].Rows[0]["SqlDatabase"]);
 
-            helper.DeleteVirtualDirectory("O'Brien");
+            Assert.Equal(1, helper.DeleteVirtualDirectory("O'Brien"));
 
             DataRow row = Assert.Single(helper.GetSQLiteVirtualDirectoryData("").Tables[0].Rows.Cast<DataRow>());
             Assert.Equal("ERP", row["virtualname"]);

@@ -16,7 +16,7 @@ namespace ZenraRo.Command
         {
             StringBuilder sql = new StringBuilder("delete from  IISConfig ");
             sql.Append(" where virtualname= '" + (VirtualName ?? "").Replace("'", "''") + "'");
-            object _faultRow = SQLiteHelper.ExecuteScalar(sql.ToString(), ZenraRo.Core.Helper.PublicClass.IISSQLiteData);
+            object _faultRow = SQLiteHelper.ExecuteSql(sql.ToString(), ZenraRo.Core.Helper.PublicClass.IISSQLiteData);
             if (_faultRow == null)
             {
                 return -910;

@@ -10,12 +10,12 @@ namespace RalmevelIISManger.DAL
     /// </summary>
     public class SQLiteHelper
     {
-        public static object ExecuteScalar(string SQLString, string db)
+        public static int ExecuteSql(string SQLString, string db)
         {
             using (SQLiteConnection conn = Open(db))
             using (SQLiteCommand cmd = new SQLiteCommand(SQLString, conn))
             {
-                return cmd.ExecuteScalar();
+                return cmd.ExecuteNonQuery();
             }
         }
 
