@@ -65,13 +65,13 @@ namespace ZenraRo.Tests
         }
 
         [Fact]
-        public void TableStructureOnMissingTableLogsAndStillReturnsTrue()
+        public void TableStructureOnMissingTableLogsAndReturnsFalse()
         {
             AccountSet.UseNew(ReportTables.Skip(1).ToArray());
             string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvreRix.log");
             File.Delete(log);
 
-            Assert.True(new HistoricalVersion80().TableStructure());
+            Assert.False(new HistoricalVersion80().TableStructure());
 
             Assert.Contains("例外", File.ReadAllText(log));
             Assert.False(AccountSet.HasColumn("t_C3_hzgk", "npzzl"));

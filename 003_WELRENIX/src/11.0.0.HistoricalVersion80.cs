@@ -219,9 +219,10 @@ namespace WELRENIX
                 // script text built so far are not written.
                 string[] keyvalue = { "例外", e.Message };
                 Install.InstallLog("EvreRix", keyvalue);
+                return false;
             }
-            // True is returned on every path, including after an exception has been caught and
-            // logged, so the result does not say whether the columns were added.
+            // True is returned only when the script ran; after a caught and logged exception
+            // the result is false.
             return true;
 
         }

@@ -35,6 +35,7 @@ namespace ZenraRo.Command
             try
             {
                 InstallerBase installer = (InstallerBase)Activator.CreateInstance(edition);
+                //历史版本表只在有这些报表的账套中，补列失败已记日志，不影响本账套的升级
                 new HistoricalVersion80().TableStructure();
                 bool installData = installer.Initial_SQLTableInstallData();
                 bool userLimit = installer.Initial_Belrator_UserLimitNew();
