@@ -6,12 +6,6 @@ using Newtonsoft.Json.Linq;
 
 namespace WELRENIX
 {
-    internal class HHIIOrTop_12_9 : HHIIOrTop_12_8
-    {
-        public HHIIOrTop_12_9()
-        {
-        }
-    }
     internal class HHIIOrTop_13_0 : HHIIOrTop_12_9
     {
         public HHIIOrTop_13_0()
