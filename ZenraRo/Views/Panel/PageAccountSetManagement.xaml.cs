@@ -68,13 +68,11 @@ namespace ZenraRo.Views.Panel
         #region 账套专区功能
         private void CheckAccountSetVersionAsync(bool IsOneClickUpgrade)
         {
-            DataTable dt = new DataTable();
             Install inst = PageHelper.CurrentInstall;
-            dt = DAOSqlSugarFactory.GetInstance().SearchInstallVirtualDirectory(inst);
+            DataTable dt = DAOSqlSugarFactory.GetInstance().SearchInstallVirtualDirectory(inst);
             int Rcount = dt.Rows.Count;//获取系统表记录数
             string SqlList = "";
             string UpSqlList = "";
-            string SqlCue = "";
 
             // With no rows SqlList stays empty, and because UpSqlList always contains commas the
             // check falls through to the version-mismatch message.
@@ -85,7 +83,6 @@ namespace ZenraRo.Views.Panel
                 {
                     case "HU296_SqlServerEx2008":
                         SqlList = SqlList + dt.Rows[j]["VirtualDirectory"].ToString().Trim();
-                        SqlCue = dt.Rows[j]["VirtualDirectory"].ToString().Trim();
                         break;
                     case "HU296_SqlServerEx2012":
                         SqlList = SqlList + "," + dt.Rows[j]["VirtualDirectory"].ToString().Trim() + ",";
@@ -105,14 +102,7 @@ namespace ZenraRo.Views.Panel
                 // with commas after both parts can match, which only the 2012 case writes.
                 if (SqlList.Contains(UpSqlList))
                 {
-                    string[] result = new string[6];
-                    result[0] = PublicClass.SystemName;
-                    result[1] = "客户端";
-                    result[2] = UpSqlList;
-                    result[3] = "检测到大于该账套的旧版本目录：\n";
-                    result[4] = SqlList;
-                    result[5] = "\n无法再以新版版访问，请为账套重新添加虚拟目录。";
-                    resultS = string.Concat(result);
+                    resultS = PublicClass.SystemName + "客户端" + UpSqlList + "检测到大于该账套的旧版本目录：\n" + SqlList + "\n无法再以新版版访问，请为账套重新添加虚拟目录。";
                 }
                 else
                 {
@@ -127,11 +117,11 @@ namespace ZenraRo.Views.Panel
             }
         }
 
-        BackgroundWorker bgMeet;
+        BackgroundWorker bgWorker;
         //各次升级轮流执行引擎
         private static readonly object EngineLock = new object();
         /// <summary>
-        /// Each call creates a new worker and overwrites bgMeet, so the field only holds the most
+        /// Each call creates a new worker and overwrites bgWorker, so the field only holds the most
         /// recently started one.
         /// </summary>
         public void DoWork()
@@ -140,9 +130,9 @@ namespace ZenraRo.Views.Panel
             //记下调用时的账套，轮到本次升级时再指回它
             string EditionName = PublicClass.EditionName;
             string ConnectionString = DBUtility.DbHelperSQL.connectionString;
-            bgMeet = new BackgroundWorker();
-            bgMeet.WorkerReportsProgress = true;
-            bgMeet.DoWork += new DoWorkEventHandler((object s, DoWorkEventArgs es) =>
+            bgWorker = new BackgroundWorker();
+            bgWorker.WorkerReportsProgress = true;
+            bgWorker.DoWork += new DoWorkEventHandler((object s, DoWorkEventArgs es) =>
             {
                 // DoWork runs on a pool thread, so the busy indicator has to be set through the
                 // Dispatcher; it only appears once the worker has actually started.
@@ -154,42 +144,42 @@ namespace ZenraRo.Views.Panel
                     ReturnValues = Helper.InstallEngine();
                 }
             });
-            bgMeet.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object s, RunWorkerCompletedEventArgs es) =>
+            bgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object s, RunWorkerCompletedEventArgs es) =>
             {
                 this.Dispatcher.Invoke(DispatcherPriority.Normal, new Action(() => { _busyIndicator.IsBusy = false; }));
-                string setatusState = string.Empty;
+                string statusText = string.Empty;
                 // Codes "0" to "6" map to fixed messages; any other text from InstallEngine is
                 // shown unchanged.
                 switch (ReturnValues)
                 {
                     case "0":
-                        setatusState = "账套已更新完毕";
+                        statusText = "账套已更新完毕";
                         break;
                     case "1":
-                        setatusState = PublicClass.SystemName + "\n卡虚拟路径失效或卡路径要求的数据库不存在";
+                        statusText = PublicClass.SystemName + "\n卡虚拟路径失效或卡路径要求的数据库不存在";
                         break;
                     case "2":
-                        setatusState = PublicClass.SystemName + "\n卡、账套虚拟路径存在，但账套要求数据库、账表要求数据库都不存在";
+                        statusText = PublicClass.SystemName + "\n卡、账套虚拟路径存在，但账套要求数据库、账表要求数据库都不存在";
                         break;
                     case "3":
-                        setatusState = PublicClass.SystemName + "\n虚拟路径为空或虚拟路径为假";
+                        statusText = PublicClass.SystemName + "\n虚拟路径为空或虚拟路径为假";
                         break;
                     case "4":
-                        setatusState = PublicClass.SystemName + "\n卡存在，但IIS服务不存在";
+                        statusText = PublicClass.SystemName + "\n卡存在，但IIS服务不存在";
                         break;
                     case "5":
-                        setatusState = PublicClass.SystemName + "\nQuery指定版本号无效,系统询问取消";
+                        statusText = PublicClass.SystemName + "\nQuery指定版本号无效,系统询问取消";
                         break;
                     case "6":
-                        setatusState = PublicClass.SystemName + "\n虚拟路径不能为空";
+                        statusText = PublicClass.SystemName + "\n虚拟路径不能为空";
                         break;
                     default:
-                        setatusState = ReturnValues;
+                        statusText = ReturnValues;
                         break;
                 }
-                MessageBoxResult dig = System.Windows.MessageBox.Show(setatusState, "系统提示", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                System.Windows.MessageBox.Show(statusText, "系统提示", MessageBoxButton.OK, MessageBoxImage.Exclamation);
             });
-            bgMeet.RunWorkerAsync();
+            bgWorker.RunWorkerAsync();
         }
 
         //一键式升级
@@ -197,7 +187,6 @@ namespace ZenraRo.Views.Panel
         {
             if (System.Windows.MessageBox.Show("确定要对虚拟目录列表中的所有账套进行升级吗？", "系统提示", System.Windows.MessageBoxButton.OKCancel, System.Windows.MessageBoxImage.Exclamation) == System.Windows.MessageBoxResult.OK)
             {
-                Install inst = PageHelper.CurrentInstall;
                 // An empty grid only shows a notice, and no upgrade is started.
                 if (dg_VirtualDirectoryData.Items.Count > 0)
                 {
@@ -211,7 +200,7 @@ namespace ZenraRo.Views.Panel
                 }
                 else
                 {
-                    System.Windows.MessageBoxResult dig = System.Windows.MessageBox.Show("虚拟列表中无账套数据,无需一键升级！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
+                    System.Windows.MessageBox.Show("虚拟列表中无账套数据,无需一键升级！", "系统提示", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
                 }
             }
         }
