@@ -31,8 +31,7 @@ namespace WELRENIX
                 InstallData = new Initial_SQLTableInstallData();
             }
 
-            string colslist = "";
-            colslist = WELRENIXCheckTableColumn.GetaddTableColumn_WeighData(InstallData.getAddtableColumn(), InstallData.getAddExectTableColumn(), InstallData.getOrder_Status(), InstallData.getTableName());
+            string colslist = WELRENIXCheckTableColumn.GetaddTableColumn_WeighData(InstallData.getAddtableColumn(), InstallData.getAddExectTableColumn(), InstallData.getOrder_Status(), InstallData.getTableName());
 
             // Extra SQL goes after the generated column statements; an empty string adds nothing.
             colslist = colslist + SqlStr;

@@ -26,11 +26,10 @@ namespace WELRENIX
         /// </summary>
         public override bool Initial_Belrator_UserLimitNew()
         {
-            string SqlString = null;
             // Each statement runs only when its object is missing. The table is created only if
             // absent, and Orgranismid is added only to a table that lacks it, so the script can be
             // rerun. Keep the column name spelled exactly as written.
-            SqlString = @"
+            string SqlString = @"
 if not exists (SELECT * from sysobjects where name = 'Belrator_UserLimitNew' and xtype = 'U')CREATE TABLE [dbo].[Belrator_UserLimitNew](
 	[ID] [int] IDENTITY(1,1) NOT NULL,
 	[GPWOO] [varchar](50) NULL,

@@ -40,9 +40,7 @@ namespace WELRENIX
                 InstallData = InstallDataKind.NormalInitial;
             }
 
-            string SqlString = string.Empty;
-
-            SqlString = this.Initial_SqlString_for_CreatedModifiedFieldData(InstallData);
+            string SqlString = this.Initial_SqlString_for_CreatedModifiedFieldData(InstallData);
             // SqlStr is combined with the generated script, so both go through one execution call
             // with the same InstallData.
             SqlString = StringBasecs.InsertContentLastDataInAfter(SqlString, SqlStr);

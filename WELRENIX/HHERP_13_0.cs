@@ -47,10 +47,9 @@ namespace WELRENIX
                 InstallData = InstallDataKind.NormalInitial;
             }
 
-            string SqlString = string.Empty;
             // The trigger script is the base text here, and the field script is combined into it
             // before SqlStr.
-            SqlString = StringBasecs.InsertContentLastDataInAfter(this.Initial_SqlString_for_TriggerModifiedDate(InstallData), this.Initial_SqlString_for_CreatedModifiedFieldData(InstallData));
+            string SqlString = StringBasecs.InsertContentLastDataInAfter(this.Initial_SqlString_for_TriggerModifiedDate(InstallData), this.Initial_SqlString_for_CreatedModifiedFieldData(InstallData));
             SqlString = StringBasecs.InsertContentLastDataInAfter(SqlString, SqlStr);
             return this.Initial_SQLTableInstallData_ExecInitialSQL(SqlString, InstallData);
         }

@@ -25,8 +25,7 @@ namespace WELRENIX
             {
                 InstallData = new Initial_SQLTableInstallData();
             }
-            String localHHII_SQL = String.Empty;
-            localHHII_SQL = String_Plus(GetNoRecordSql(InstallData), GetNoRecordSql_NonFixedData(InstallData));
+            String localHHII_SQL = String_Plus(GetNoRecordSql(InstallData), GetNoRecordSql_NonFixedData(InstallData));
             // The caller's extra SQL is placed after both seed scripts, following the fixed-data
             // and non-fixed-data parts.
             localHHII_SQL = String_Plus(localHHII_SQL, SqlStr);

@@ -406,11 +406,10 @@ namespace WELRENIX
 			,InstallDataScript_NP
 			,InstallDataScript_NQ
             };
-			string LastScript="";
             // The helper gets the whole script array along with SqlStr and the resolved
             // InstallData, and hands back one script. Only that returned text is executed; the
             // array itself never reaches TranSQLStr.
-            LastScript = Lib_CustomizedCode.DA_CustomizedCode.Initial_SQLTableInstallData(InstallDataScript, SqlStr, InstallData);
+            string LastScript = Lib_CustomizedCode.DA_CustomizedCode.Initial_SQLTableInstallData(InstallDataScript, SqlStr, InstallData);
             // The combined script runs as one call, and anything it might return is ignored.
             // Whether the install worked is judged only afterwards, by the record count.
             TranSQLStr(LastScript);
@@ -420,7 +419,7 @@ namespace WELRENIX
             int DataCount = int.Parse(CheckDataCount());
             // Success means strictly more than 10725 records. A count of exactly 10725 returns
             // false, so raising or lowering the number of scripts may call for a new threshold.
-            return (DataCount > 10725) ? true : false;
+            return DataCount > 10725;
 		}
 		#endregion
 		#endregion
