@@ -40,7 +40,7 @@ namespace WELRENIX
         /// This hides the non-virtual HHERP_12_8 overload rather than overriding it. Calls through
         /// an HHERP_12_8 reference get the version without triggers.
         /// </summary>
-        public bool Initial_SQLTableInstallData(string SqlStr, Initial_SQLTableInstallData InstallData)
+        public new bool Initial_SQLTableInstallData(string SqlStr, Initial_SQLTableInstallData InstallData)
         {
             if (InstallData == InstallDataKind.SystemInitial)
             {
