@@ -16,14 +16,14 @@ namespace ZenraRo.Command
         {
             StringBuilder sql = new StringBuilder("delete from  IISConfig ");
             sql.Append(" where virtualname= '" + (VirtualName ?? "").Replace("'", "''") + "'");
-            object _faultRow = SQLiteHelper.ExecuteSql(sql.ToString(), ZenraRo.Core.Helper.PublicClass.IISSQLiteData);
-            if (_faultRow == null)
+            object deletedRows = SQLiteHelper.ExecuteSql(sql.ToString(), ZenraRo.Core.Helper.PublicClass.IISSQLiteData);
+            if (deletedRows == null)
             {
                 return -910;
             }
             else
             {
-                return Convert.ToInt32(_faultRow);
+                return Convert.ToInt32(deletedRows);
             }
         }
 
