@@ -35,16 +35,16 @@ namespace WELRENIX
         }
 
         /// <summary>
-        /// 用户权限表不存在时经conn3建表
+        /// 用户权限表不存在时经connection建表
         /// </summary>
-        public bool Initial_Belrator_UserLimitNew(DbConnection conn3)
+        public bool Initial_Belrator_UserLimitNew(DbConnection connection)
         {
-            using (conn3)
+            using (connection)
             {
-                conn3.Open();
-                if (conn3.GetSchema("Tables", new string[] { null, null, "Belrator_UserLimitNew", null }).Rows.Count == 0)
+                connection.Open();
+                if (connection.GetSchema("Tables", new string[] { null, null, "Belrator_UserLimitNew", null }).Rows.Count == 0)
                 {
-                    DbCommand cmd = conn3.CreateCommand();
+                    DbCommand cmd = connection.CreateCommand();
                     cmd.CommandText = "CREATE TABLE Belrator_UserLimitNew(" + DaoImpl_Sqlite.UserLimitNewColumns + ", Orgranismid int NULL)";
                     cmd.ExecuteNonQuery();
                 }

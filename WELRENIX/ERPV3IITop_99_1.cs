@@ -41,8 +41,8 @@ namespace WELRENIX
 
         public override bool Initial_Belrator_UserLimitNew()
         {
-            // Permission records are set up through the WELRENIXMain.conn3 connection.
-            return Initial_Belrator_UserLimitNew(WELRENIXMain.conn3);
+            // Permission records are set up through the WELRENIXMain.UserLimitConnection connection.
+            return Initial_Belrator_UserLimitNew(WELRENIXMain.UserLimitConnection);
         }
 
     }

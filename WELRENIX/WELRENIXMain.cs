@@ -9,7 +9,7 @@ namespace WELRENIX
         /// <summary>
         /// 用户权限记录所走的连接：配置UserLimitConnection指定的库，未设时为账套数据库
         /// </summary>
-        public static DbConnection conn3
+        public static DbConnection UserLimitConnection
         {
             get
             {
