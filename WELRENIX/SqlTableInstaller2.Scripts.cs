@@ -7,7 +7,7 @@ namespace WELRENIX
 {
 	internal partial class SqlTableInstaller2
 	{
-		//初始安装数据脚本：产品的数据脚本不在本次提交中，保持未设置
+		//初始安装数据脚本：产品的数据脚本未随程序提供，保持未设置
 #pragma warning disable 0649
 		string InstallDataScript_A, InstallDataScript_B, InstallDataScript_C, InstallDataScript_D, InstallDataScript_E, InstallDataScript_F, InstallDataScript_G, InstallDataScript_H, InstallDataScript_I, InstallDataScript_J, InstallDataScript_K, InstallDataScript_L, InstallDataScript_M, InstallDataScript_N, InstallDataScript_O, InstallDataScript_P, InstallDataScript_Q, InstallDataScript_R, InstallDataScript_S, InstallDataScript_T, InstallDataScript_U, InstallDataScript_V, InstallDataScript_W, InstallDataScript_X, InstallDataScript_Y, InstallDataScript_Z;
 		string InstallDataScript_AA, InstallDataScript_AB, InstallDataScript_AC, InstallDataScript_AD, InstallDataScript_AE, InstallDataScript_AF, InstallDataScript_AG, InstallDataScript_AH, InstallDataScript_AI, InstallDataScript_AJ, InstallDataScript_AK, InstallDataScript_AL, InstallDataScript_AM, InstallDataScript_AN, InstallDataScript_AO, InstallDataScript_AP, InstallDataScript_AQ, InstallDataScript_AR, InstallDataScript_AS, InstallDataScript_AT, InstallDataScript_AU, InstallDataScript_AV, InstallDataScript_AW, InstallDataScript_AX, InstallDataScript_AY, InstallDataScript_AZ;
